@@ -39,6 +39,7 @@ namespace Microsoft.SmallBasic.Library
                 window.Paint += (sender, e) => { lock (sync) e.Graphics.DrawImage(canvas, 0, 0); };
                 window.LocationChanged += (sender, e) => { left = window.Left; top = window.Top; };
                 window.FormClosed += (sender, e) => { Closed.Set(); Environment.Exit(0); };
+                // The handle lets the game thread Invoke on the window before it is shown.
                 IntPtr handle = window.Handle;
                 ready.Set();
                 Application.Run();
