@@ -29,8 +29,9 @@ public class GameTests
         {
             game.Until(() => game.Frames.Contains("675 true"));
             var frames = game.Frames;
-            var landing = System.Array.IndexOf(frames, "675 true");
+            var landing = System.Array.FindIndex(frames, frame => frame.StartsWith("675 "));
             Assert.Equal("400 false", frames[0]);
+            Assert.Equal("675 true", frames[landing]);
             Assert.All(frames.Take(landing), frame => Assert.EndsWith(" false", frame));
             var ys = game.Ys.Take(landing + 1).ToArray();
             Assert.True(ys.Zip(ys.Skip(1), (before, after) => after >= before).All(falls => falls));
