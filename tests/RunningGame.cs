@@ -136,13 +136,20 @@ internal sealed class RunningGame : IDisposable
         });
     }
 
-    /// <summary>Presses to keep the bird in the gap of the pipe ahead until the condition holds.</summary>
+    /// <summary>Presses to keep the bird in the gap of the pipe ahead until the condition holds;
+    /// fails if the round ends first.</summary>
     public void Fly(Func<bool> until)
     {
         Until(() => Frames.Length > 1);
-        while (!until())
+        Until(() =>
         {
-            var pipes = Read("pipes:0 pipes:1 pipes:2 pipes:3 pipes:4 pipes:5").Select(int.Parse).ToArray();
+            if (until())
+            {
+                return true;
+            }
+            var state = Read("pipes:0 pipes:1 pipes:2 pipes:3 pipes:4 pipes:5 gameover");
+            Assert.Equal("false", state[6]);
+            var pipes = state.Take(6).Select(int.Parse).ToArray();
             var ahead = new[] { 0, 2, 4 }.Where(i => pipes[i] > 140).OrderBy(i => pipes[i]).First();
             var ys = Ys;
             var speed = ys[ys.Length - 1] - ys[ys.Length - 2];
@@ -150,7 +157,8 @@ internal sealed class RunningGame : IDisposable
             {
                 Press();
             }
-        }
+            return false;
+        });
     }
 
     private static void Xdotool(string arguments)
