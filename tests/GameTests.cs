@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -29,7 +30,7 @@ public class GameTests
         {
             game.Until(() => game.Frames.Contains("675 true"));
             var frames = game.Frames;
-            var landing = System.Array.FindIndex(frames, frame => frame.StartsWith("675 "));
+            var landing = Array.FindIndex(frames, frame => frame.StartsWith("675 "));
             Assert.Equal("400 false", frames[0]);
             Assert.Equal("675 true", frames[landing]);
             Assert.All(frames.Take(landing), frame => Assert.EndsWith(" false", frame));
@@ -78,24 +79,17 @@ public class GameTests
         using (var game = new RunningGame())
         {
             var seen = new List<string[]>();
-            game.Fly(() =>
+            Func<int> pipe = () =>
             {
                 seen.Add(game.Read("pipes:0 score"));
-                return int.Parse(seen.Last()[0]) < 240;
-            });
+                return int.Parse(seen.Last()[0]);
+            };
+            game.Fly(() => pipe() < 240);
             Assert.All(seen.Where(state => int.Parse(state[0]) > 240), state => Assert.Equal("0", state[1]));
             game.Until(() => game.Number("score") == 1);
-            game.Fly(() =>
-            {
-                seen.Add(game.Read("pipes:0 score"));
-                return int.Parse(seen.Last()[0]) < 140;
-            });
+            game.Fly(() => pipe() < 140);
             Assert.Equal(1, game.Number("score"));
-            game.Fly(() =>
-            {
-                seen.Add(game.Read("pipes:0 score"));
-                return game.Number("pipes:1") != 368;
-            });
+            game.Fly(() => pipe() > 900);
             var xs = seen.Select(state => int.Parse(state[0])).Distinct().ToArray();
             var steps = xs.Zip(xs.Skip(1), (before, after) => before - after).Where(step => step > 0).ToArray();
             Assert.Equal(5, steps.Min());
@@ -104,7 +98,7 @@ public class GameTests
             // From 1024 at 5 px a frame, the pipe passes x < -100 on this frame, and wraps there.
             const int wrapFrame = (1024 + 100) / 5 + 1;
             game.Until(() => game.Frames.Length > wrapFrame);
-            Assert.Equal(System.Math.Min(600, 768 - game.Ys[wrapFrame]), game.Number("pipes:1"));
+            Assert.Equal(Math.Min(600, 768 - game.Ys[wrapFrame]), game.Number("pipes:1"));
         }
     }
 
