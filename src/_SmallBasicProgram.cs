@@ -15,7 +15,7 @@ internal sealed class _SmallBasicProgram
     private static Microsoft.SmallBasic.Library.Primitive yspeed;
     private static Microsoft.SmallBasic.Library.Primitive movieclip;
     private static Microsoft.SmallBasic.Library.Primitive pipes;
-    private static Microsoft.SmallBasic.Library.Primitive rich;
+    private static Microsoft.SmallBasic.Library.Primitive groundoffset;
     private static Microsoft.SmallBasic.Library.Primitive score;
     private static Microsoft.SmallBasic.Library.Primitive pipepass;
     private static Microsoft.SmallBasic.Library.Primitive movespeed;
@@ -63,7 +63,7 @@ internal sealed class _SmallBasicProgram
         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(532, pipes, 3);
         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(1804, pipes, 4);
         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(120, pipes, 5);
-        rich = 0;
+        groundoffset = 0;
         score = 0;
         // One flag per pipe so each pipe scores only once per trip across the screen. The flag is
         // cleared when that pipe wraps.
@@ -216,12 +216,12 @@ internal sealed class _SmallBasicProgram
                     // Ground stripe offset cycles 0..48, moving 5 px per frame, so the stripe
                     // shifts 0 to -240 px and then snaps back. The extra 48*7 = 336 px of width
                     // keeps the right edge covered while shifted.
-                    rich = (rich + 1);
-                    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((rich > 48)))
+                    groundoffset = (groundoffset + 1);
+                    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((groundoffset > 48)))
                     {
-                        rich = 0;
+                        groundoffset = 0;
                     }
-                    Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((rich * -5), 675, (1024 + (48 * 7)), "-----------------------------------------------------------------------------------");
+                    Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((groundoffset * -5), 675, (1024 + (48 * 7)), "-----------------------------------------------------------------------------------");
                     // Score uses a larger font, then the size returns to 48 because the other text
                     // assumes it.
                     Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = 96;
@@ -247,9 +247,9 @@ internal sealed class _SmallBasicProgram
                 }
                 else
                 {
-                    // After a hit, ground and score are still drawn, but rich does not advance, so
-                    // the stripe stops moving.
-                    Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((rich * -5), 675, (1024 + (48 * 7)), "-----------------------------------------------------------------------------------");
+                    // After a hit, ground and score are still drawn, but groundoffset does not
+                    // advance, so the stripe stops moving.
+                    Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((groundoffset * -5), 675, (1024 + (48 * 7)), "-----------------------------------------------------------------------------------");
                     Microsoft.SmallBasic.Library.GraphicsWindow.FontSize = 96;
                     Microsoft.SmallBasic.Library.GraphicsWindow.FontName = "OCR A Extended";
                     Microsoft.SmallBasic.Library.GraphicsWindow.DrawBoundText((-96 + (1024 / 2)), 100, (1024 + 48), score);
@@ -303,7 +303,7 @@ internal sealed class _SmallBasicProgram
                         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(532, pipes, 3);
                         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(1804, pipes, 4);
                         pipes = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(120, pipes, 5);
-                        rich = 0;
+                        groundoffset = 0;
                         score = 0;
                         pipepass = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(@false, pipepass, 0);
                         pipepass = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(@false, pipepass, 1);
