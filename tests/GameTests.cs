@@ -94,7 +94,7 @@ public class GameTests
             var steps = xs.Zip(xs.Skip(1), (before, after) => before - after).Where(step => step > 0).ToArray();
             Assert.Equal(5, steps.Min());
             Assert.All(xs, x => Assert.Equal(0, (1024 - x) % 5));
-            Assert.InRange(xs.Last(), 1000, 1024);
+            Assert.InRange(int.Parse(seen.Last()[0]), 1000, 1024);
             // From 1024 at 5 px a frame, the pipe passes x < -100 on this frame, and wraps there.
             const int wrapFrame = (1024 + 100) / 5 + 1;
             game.Until(() => game.Frames.Length > wrapFrame);
@@ -131,10 +131,11 @@ public class GameTests
             game.Down();
             game.Until(() => game.Frames.Skip(landed).Contains("400 false"));
             game.Up();
-            var state = game.Read("getready pipes:0 pipes:2 pipes:4 score").Select(int.Parse).ToArray();
-            var frames = 60 - state[0];
-            Assert.InRange(frames, 0, 10);
-            Assert.Equal(new[] { 1024 - 5 * frames, 1364 - 5 * frames, 1804 - 5 * frames, 0 }, state.Skip(1));
+            // A read can fall inside a frame, between getready's count and the pipes' move.
+            var state = game.Read("pipes:0 pipes:2 pipes:4 score getready").Select(int.Parse).ToArray();
+            Assert.InRange(state[0], 1024 - 5 * 10, 1024);
+            Assert.Equal(new[] { state[0] + 340, state[0] + 780, 0 }, state.Skip(1).Take(3));
+            Assert.InRange(state[4], 60 - 10, 60);
         }
     }
 }

@@ -140,20 +140,18 @@ internal sealed class RunningGame : IDisposable
     /// fails if the round ends first.</summary>
     public void Fly(Func<bool> until)
     {
-        Until(() => Frames.Length > 1);
         Until(() =>
         {
             if (until())
             {
                 return true;
             }
-            var state = Read("pipes:0 pipes:1 pipes:2 pipes:3 pipes:4 pipes:5 gameover");
-            Assert.Equal("false", state[6]);
+            // The bird's y and speed are read with the pipes: the text window's lines can lag.
+            var state = Read("pipes:0 pipes:1 pipes:2 pipes:3 pipes:4 pipes:5 movieclip:1 yspeed gameover");
+            Assert.Equal("false", state[8]);
             var pipes = state.Take(6).Select(int.Parse).ToArray();
             var ahead = new[] { 0, 2, 4 }.Where(i => pipes[i] > 140).OrderBy(i => pipes[i]).First();
-            var ys = Ys;
-            var speed = ys[ys.Length - 1] - ys[ys.Length - 2];
-            if (ys[ys.Length - 1] + 2 * speed > pipes[ahead + 1] + 4)
+            if (int.Parse(state[6]) + 2 * int.Parse(state[7]) > pipes[ahead + 1] + 4)
             {
                 Press();
             }
