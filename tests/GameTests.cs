@@ -131,11 +131,12 @@ public class GameTests
             game.Down();
             game.Until(() => game.Frames.Skip(landed).Contains("400 false"));
             game.Up();
-            // A read can fall inside a frame, between getready's count and the pipes' move.
             var state = game.Read("pipes:0 pipes:2 pipes:4 score getready").Select(int.Parse).ToArray();
-            Assert.InRange(state[0], 1024 - 5 * 10, 1024);
-            Assert.Equal(new[] { state[0] + 340, state[0] + 780, 0 }, state.Skip(1).Take(3));
-            Assert.InRange(state[4], 60 - 10, 60);
+            var frames = (1024 - state[0]) / 5;
+            Assert.InRange(frames, 0, 10);
+            Assert.Equal(new[] { 1364 - 5 * frames, 1804 - 5 * frames, 0 }, state.Skip(1).Take(3));
+            // A read can fall inside a frame, after getready's count and before the pipes' move.
+            Assert.InRange(60 - frames - state[4], 0, 1);
         }
     }
 }
