@@ -134,7 +134,7 @@ public class GameTests
             var state = game.Read("pipes:0 pipes:2 pipes:4 score getready").Select(int.Parse).ToArray();
             var frames = (1024 - state[0]) / 5;
             Assert.InRange(frames, 0, 10);
-            Assert.Equal(new[] { 1364 - 5 * frames, 1804 - 5 * frames, 0 }, state.Skip(1).Take(3));
+            Assert.Equal(new[] { 1024 - 5 * frames, 1364 - 5 * frames, 1804 - 5 * frames, 0 }, state.Take(4));
             // A read can fall inside a frame, after getready's count and before the pipes' move.
             Assert.InRange(60 - frames - state[4], 0, 1);
         }
